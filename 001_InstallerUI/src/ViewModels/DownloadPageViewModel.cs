@@ -1,0 +1,361 @@
+using InstallerUI.Properties;
+using SQL;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading.Tasks;
+using Windows;
+using Constant = Windows.Constant;
+
+namespace InstallerUI.ViewModels
+{
+    class DownloadPageViewModel : IWizardPageViewModel
+    {
+        internal SQLInstall sQL = new SQLInstall();
+
+        #region properties
+        public bool IsComplete { get; set; }
+
+        public bool CanReturn => true;
+        #endregion
+
+        #region methods
+        internal bool CreateTryFolder()
+        {
+            try
+            {
+                Directory.CreateDirectory(Settings.Default.TryNFePath);
+
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        internal void DefineVariables()
+        {
+            if (Info.InstallSQL)
+            {
+                DefineSQL();
+            }
+
+            DefineAtt();
+        }
+
+        private void DefineAtt()
+        {
+            AtualizadorConfig upgradeSystem = new AtualizadorConfig();
+            VersaoAtualizacao att = upgradeSystem.VerificarVersaoServidor();
+
+            if (att != null)
+            {
+                Info.AttLink = "http://arquivos.drarazo.com.br/atcompleto/" + att.ultimaVersaoEstavel.ToString() + ".rar";
+                Info.AttFileName = att.ultimaVersaoEstavel.ToString() + ".rar";
+            }
+
+            FileOperation fileOp = new FileOperation(@"\att\", Info.AttFileName, Info.AttLink);
+
+            Info.AttTempFolder = fileOp.MyFile.DirectoryName;
+        }
+
+        private void DefineSQL()
+        {
+            if (Settings.Default.ArqSO == "x86")
+            {
+                Info.SQLFileName = "SQLEXPR_x86_ENU.exe";
+                Info.SQLLink = "https://download.microsoft.com/download/E/A/E/EAE6F7FC-767A-4038-A954-49B8B05D04EB/Express%2032BIT/SQLEXPR_x86_ENU.exe";
+
+                Info.SSMSFileName = "SQLManagementStudio_x86_ENU.exe";
+                Info.SSMSLink = "https://download.microsoft.com/download/E/A/E/EAE6F7FC-767A-4038-A954-49B8B05D04EB/MgmtStudio%2032BIT/SQLManagementStudio_x86_ENU.exe";
+            }
+            else if (Settings.Default.WindowsVersion == 7)
+            {
+                Info.SQLFileName = "SQLEXPR_x64_ENU.exe";
+                Info.SQLLink = "https://download.microsoft.com/download/E/A/E/EAE6F7FC-767A-4038-A954-49B8B05D04EB/Express%2064BIT/SQLEXPR_x64_ENU.exe";
+
+                Info.SSMSFileName = "SQLManagementStudio_x64_ENU.exe";
+                Info.SSMSLink = "https://download.microsoft.com/download/E/A/E/EAE6F7FC-767A-4038-A954-49B8B05D04EB/MgmtStudio%2064BIT/SQLManagementStudio_x64_ENU.exe";
+            }
+            else
+            {
+                Info.SQLFileName = "SQLEXPR_x64_ENU.exe";
+                Info.SQLRarFileName = "SQLEXPR_x64_ENU.rar";
+                Info.SQLLink = "http://arquivos.drarazo.com.br/FerramentaSuporte/SQLEXPR_x64_ENU.rar";
+
+                Info.SSMSFileName = "SSMS-Setup-ENU.exe";
+                Info.SSMSLink = "https://go.microsoft.com/fwlink/?linkid=2043154&clcid=0x409";
+            }
+
+            DirectoryInfo tempPath = new DirectoryInfo(Path.GetTempPath().ToString() + @"tryerp_tool\SQL\");
+            FileOperation fileOp = new FileOperation(tempPath, Info.SQLFileName);
+
+            Info.SQLTempFolder = fileOp.MyFile.DirectoryName;
+        }
+
+        internal bool SQLInstalled()
+        {
+            List<string> listOfInstances = new List<string>();
+            SQLDetection sqlDetection = new SQLDetection();
+            sqlDetection.EnumerateSQLInstances(listOfInstances);
+
+            foreach (string item in listOfInstances)
+            {
+                if (item.Equals(Settings.Default.SQLInstName))
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        public bool DownloadSSMSDependencies()
+        {
+            FileOperation sql32;
+            FileOperation mng32;
+
+            if (Settings.Default.ArqSO == "x86")
+            {
+                sql32 = new FileOperation(@"\WindowsConfig\", 
+                    "SQLSysClrTypes.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x86/SQLSysClrTypes.msi");
+                mng32 = new FileOperation(@"\WindowsConfig\", 
+                    "SharedManagementObjects.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x86/SharedManagementObjects.msi");
+            }
+            else
+            {
+                sql32 = new FileOperation(@"\WindowsConfig\", 
+                    "SQLSysClrTypes.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x64/SQLSysClrTypes.msi");
+                mng32 = new FileOperation(@"\WindowsConfig\", 
+                    "SharedManagementObjects.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x64/SharedManagementObjects.msi");
+            }
+
+            if (sql32.DownloadFile())
+            {
+                if (!sql32.InstallFile(" /quiet ACCEPTEULA=1 /norestart"))
+                {
+                    return false;
+                }
+
+                if (mng32.DownloadFile())
+                {
+                    if (!mng32.InstallFile(" /quiet ACCEPTEULA=1 /norestart"))
+                    {
+                        return false;
+                    }
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        public bool DownloadBkp()
+        {
+            FileOperation bkp = null;
+            FileOperation atalho = null;
+            bool status = true;
+
+            if (Info.SysConfig == "NCB")
+            {
+                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDNFeBasicoLink + Constant.BDFileName);
+                atalho = new FileOperation(@"\att\", 
+                    Constant.AtalhoFileName, Constant.BDNFeBasicoLink + Constant.AtalhoFileName);
+            }
+            else if (Info.SysConfig == "NIB")
+            {
+                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDNFeBasicoLink + Constant.BDFileName);
+                atalho = new FileOperation(@"\att\", 
+                    Constant.AtalhoFileName, Constant.BDNFeBasicoLink + Constant.AtalhoFileName);
+            }
+            else if (Info.SysConfig == "NCC")
+            {
+                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDNFeCompletoLink + Constant.BDFileName);
+                atalho = new FileOperation(@"\att\", 
+                    Constant.AtalhoFileName, Constant.BDNFeCompletoLink + Constant.AtalhoFileName);
+            }
+            else if (Info.SysConfig == "NIC")
+            {
+                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDNFeCompletoLink + Constant.BDFileName);
+                atalho = new FileOperation(@"\att\", 
+                    Constant.AtalhoFileName, Constant.BDNFeCompletoLink + Constant.AtalhoFileName);
+            }
+            else if (Info.SysConfig == "COB")
+            {
+                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDCTeOSLink + Constant.BDFileName);
+                atalho = new FileOperation(@"\att\", 
+                    Constant.AtalhoFileName, Constant.BDCTeOSLink + Constant.AtalhoFileName);
+            }
+            else if (Info.SysConfig == "COC")
+            {
+                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDCTeOSLink + Constant.BDFileName);
+                atalho = new FileOperation(@"\att\", 
+                    Constant.AtalhoFileName, Constant.BDCTeOSLink + Constant.AtalhoFileName);
+            }
+            else if (Info.SysConfig == "CB")
+            {
+                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDCTeLink + Constant.BDFileName);
+                atalho = new FileOperation(@"\att\", 
+                    Constant.AtalhoFileName, Constant.BDCTeLink + Constant.AtalhoFileName);
+            }
+            else if (Info.SysConfig == "CC")
+            {
+                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDCTeLink + Constant.BDFileName);
+                atalho = new FileOperation(@"\att\", 
+                    Constant.AtalhoFileName, Constant.BDCTeLink + Constant.AtalhoFileName);
+            }
+
+            if(bkp != null)
+            {
+                if (bkp.DownloadFile())
+                {
+                    bkp.ExtractZipFile(Settings.Default.TryNFePath);
+                }
+                else
+                {
+                    status = false;
+                }
+            }
+
+            if (atalho != null)
+            {
+                if (atalho.DownloadFile())
+                {
+                    atalho.ExtractRarFile(Settings.Default.TryNFePath);
+                }
+                else
+                {
+                    status = false;
+                }
+            }
+
+            return status;
+        }
+
+        internal bool Download(string FolderName, string FileName, string Link)
+        {
+            FileOperation fileOp = new FileOperation(FolderName, FileName, Link);
+
+            return fileOp.DownloadFile();
+        }
+
+        internal bool ExtractRarSQL()
+        {
+            FileOperation sql = new FileOperation(@"\SQL\", Info.SQLRarFileName);
+            Console.WriteLine(sql.MyFile.FullName);
+
+            if (sql.MyFile.Exists)
+            {
+                if (sql.ExtractRarFile(Path.GetTempPath() + @"tryerp_tool\SQL\"))
+                {
+                    return true;
+                }
+
+                return false;
+            }
+
+            return false;
+        }
+
+        internal async Task<bool> ExtractSQLAsync()
+        {
+            return await Task.Run(() =>
+             {
+                 return sQL.ExtractSQLFile(Info.SQLTempFolder + @"\" + Info.SQLFileName, Info.SQLTempFolder + @"\extract\");
+             });
+        }
+
+        internal async Task<bool> InstallSQLAsync()
+        {
+            FileOperation sQLInstall = new FileOperation(
+                new DirectoryInfo(Info.SQLTempFolder + @"\extract\"), "SETUP.EXE");
+
+            return await Task.Run(() =>
+            {
+                return sQL.InstallSQL(sQLInstall, Settings.Default.SQLPassword, Settings.Default.SQLInstName);
+            });
+        }
+
+        internal bool ExtractAtt()
+        {
+            FileOperation atualizacao = new FileOperation(@"\att\", Info.AttFileName);
+
+            if (atualizacao.MyFile.Exists)
+            {
+                if (atualizacao.ExtractRarFile(Settings.Default.TryNFePath))
+                {
+                    return true;
+                }
+
+                return false;
+            }
+
+            return false;
+        }
+
+        internal bool CheckFolderName()
+        {
+            foreach (string item in Directory.GetDirectories(Settings.Default.TryNFePath))
+            {
+                if (item.Contains("AtualizacaoSistemaV"))
+                {
+                    try
+                    {
+                        Directory.Move(item, Settings.Default.TryNFePath + "AtualizacaoSistema");
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+
+            return true;
+        }
+
+        public async Task<bool> InstallSSMSAsync()
+        {
+            FileOperation ssmsFile =
+                    new FileOperation(@"\SQL\", Info.SSMSFileName, Info.SSMSLink);
+
+            bool ssmsstatus = await ssmsFile.DownloadFileAsync();
+
+            if (ssmsstatus)
+            {
+                if (Settings.Default.WindowsVersion == 7 || Settings.Default.ArqSO == "x86")
+                {
+                    SQLInstall ssms = new SQLInstall();
+
+                    ssms.ExtractSQLFile(ssmsFile.MyFile.FullName,
+                        new DirectoryInfo(Info.SQLTempFolder + @"\ssms\").ToString());
+
+                    FileOperation ssmsInstall =
+                        new FileOperation(new DirectoryInfo(Info.SQLTempFolder + @"\ssms\"),
+                        "SETUP.EXE");
+
+                    ssmsstatus = await Task.Run(() =>
+                    {
+                        return ssms.InstallSSMS(ssmsInstall);
+                    });
+                }
+                else
+                {
+                    ssmsstatus = await Task.Run(() =>
+                    {
+                        return ssmsFile.InstallFile("/install /quiet /norestart");
+                    });
+                }
+            }
+
+            return ssmsstatus;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.ServiceProcess;
+using System.Windows.Forms;
+using System.Xml;
+using Windows;
+
+namespace InstallerUI.ViewModels
+{
+    class TLSTestPageViewModel : IWizardPageViewModel
+    {
+        private Stream strResponse;
+        private Stream strLocal;
+        private ServiceInstaller servicoInstalador = new ServiceInstaller();
+        static int PercentProgress;
+
+        public bool IsComplete => true;
+
+        public bool CanReturn => true;
+
+        public bool TLSTest()
+        {
+            FileOperation file = new FileOperation(@"\WindowsConfig\", "TesteConexaoTLS.rar", "http://arquivos.drarazo.com.br/FerramentaSuporte/TesteConexaoTLS.rar");
+
+            if (file.DownloadFile())
+            {
+                if (file.ExtractRarFile())
+                {
+                    file.ExePath = Constant.TesteTLSExeFileName;
+
+                    file.ExecFile();
+
+                    return true;
+                }
+
+                return false;
+            }
+
+            return false;
+        }
+
+        internal bool InstallWinAtt()
+        {
+            FileOperation att241746;
+            FileOperation att219597;
+
+            if (Properties.Settings.Default.ArqSO == "x64")
+            {
+                att241746 = new FileOperation(@"\WindowsConfig\", 
+                    "Windows6.1-KB2992611-x64.msu", "https://download.microsoft.com/download/8/2/8/828063ED-DEF2-415A-B39F-F0CB06C4BDE4/Windows6.1-KB2992611-x64.msu");
+                att219597 = new FileOperation(@"\WindowsConfig\", 
+                    "windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu", "http://download.windowsupdate.com/c/msdownload/update/software/updt/2016/04/windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu");
+            }
+            else
+            {
+                att241746 = new FileOperation(@"\WindowsConfig\", 
+                    "Windows6.1-KB2992611-x86.msu", "https://download.microsoft.com/download/F/1/9/F19ED8C4-B547-49C3-B3EA-759D3613FD75/Windows6.1-KB2992611-x86.msu");
+                att219597 = new FileOperation(@"\WindowsConfig\",
+                    "windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu", "http://download.windowsupdate.com/c/msdownload/update/software/updt/2016/04/windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu");
+            }
+
+            if (att241746.DownloadFile())
+            {
+                if (att219597.DownloadFile())
+                {
+                    if (att241746.InstallFile(" /quiet /norestart"))
+                    {
+                        if (att219597.InstallFile(" /quiet /norestart"))
+                        {
+                            return true;
+                        }
+                        return false;
+                    }
+                    return false;
+                }
+                return false;
+            }
+            return false;
+        }
+
+        internal bool InstallCert()
+        {
+            try
+            {
+                string FTPAddress = "http://www.downloadcertisign.com.br:80/DMCFiles/certificados";
+
+                Download(FTPAddress, "Chains.xml");
+
+                List<Chain> list = new List<Chain>();
+                list = OpenXml();
+
+                for (int i = 0; i < list.Count; i++)
+                {
+                    if (list[i].Download)
+                    {
+                        Download(FTPAddress, list[i].File);
+
+                        InstallCertificateRoot(list[i].File);
+
+                        InstallCertificateIntermediate(list[i].File);
+
+                        DeleteFiles(list[i].File);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Erro ao instalar as cadeias V2. " + ex.Message);
+            }
+
+            return true;
+        }
+
+        private void InstallCertificateRoot(string certificateName)
+        {
+            try
+            {
+                if (!File.Exists(certificateName))
+                {
+                    throw new Exception("O arquivo " + certificateName + " não foi baixado.");
+                }
+
+                System.Security.Cryptography.X509Certificates.X509Store store = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.Root, System.Security.Cryptography.X509Certificates.StoreLocation.LocalMachine);
+                System.Security.Cryptography.X509Certificates.X509Certificate2Collection certCollection = new System.Security.Cryptography.X509Certificates.X509Certificate2Collection();
+                System.Security.Cryptography.X509Certificates.X509Certificate2 certSingle = new System.Security.Cryptography.X509Certificates.X509Certificate2();
+
+                certCollection.Import(certificateName);
+
+                for (int a = 0; a < certCollection.Count; a++)
+                {
+                    certSingle = certCollection[a];
+
+                    if (certSingle.IssuerName.Name == certSingle.SubjectName.Name)
+                    {
+                        store.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
+
+                        store.Add(certSingle);
+
+                        store.Close();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Erro ao instalar o certificado. " + ex.Message);
+            }
+        }
+
+        private void InstallCertificateIntermediate(string certificateName)
+        {
+            try
+            {
+                if (!File.Exists(certificateName))
+                {
+                    throw new Exception("O arquivo " + certificateName + " não foi baixado.");
+                }
+
+                System.Security.Cryptography.X509Certificates.X509Store store = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.CertificateAuthority, System.Security.Cryptography.X509Certificates.StoreLocation.LocalMachine);
+                System.Security.Cryptography.X509Certificates.X509Certificate2Collection certCollection = new System.Security.Cryptography.X509Certificates.X509Certificate2Collection();
+                System.Security.Cryptography.X509Certificates.X509Certificate2 certSingle = new System.Security.Cryptography.X509Certificates.X509Certificate2();
+
+                certCollection.Import(certificateName);
+
+                for (int a = 0; a < certCollection.Count; a++)
+                {
+                    certSingle = certCollection[a];
+
+                    if (certSingle.IssuerName.Name != certSingle.SubjectName.Name)
+                    {
+                        store.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
+
+                        store.Add(certSingle);
+
+                        store.Close();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Erro ao instalar o certificado. " + ex.Message);
+            }
+        }
+
+        private void Download(string FTPAddress, string fileName)
+        {
+            using (WebClient request = new WebClient())
+            {
+                try
+                {
+                    HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(FTPAddress + @"/" + fileName);
+                    httpWebRequest.Proxy.Credentials = CredentialCache.DefaultNetworkCredentials;
+
+                    using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+                    {
+                        long fileSize = httpWebResponse.ContentLength;
+
+                        strResponse = request.OpenRead(FTPAddress + @"/" + fileName);
+                        strLocal = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+                        byte[] b_buffer = new byte[2048];
+                        int i_read;
+                        while ((i_read = strResponse.Read(b_buffer, 0, b_buffer.Length)) > 0)
+                        {
+                            strLocal.Write(b_buffer, 0, i_read);
+                        }
+                    }
+                }
+                catch (WebException e)
+                {
+                    throw new Exception("Erro ao baixar o arquivo " + fileName + ". " + e.Message + ". Verifique a conexão com a internet.");
+                }
+                catch (Exception ex)
+                {
+                    throw new Exception("Erro ao baixar o arquivo " + fileName + ". " + ex.Message);
+                }
+                finally
+                {
+                    if (strResponse != null)
+                        strResponse.Close();
+                    if (strLocal != null)
+                        strLocal.Close();
+                    request.Dispose();
+                }
+            }
+        }
+
+        private void DeleteFiles(string name)
+        {
+            try
+            {
+                if (File.Exists(name))
+                {
+                    File.Delete(AppDomain.CurrentDomain.BaseDirectory + name);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Erro ao apagar arquivos temporários. " + ex.Message);
+            }
+        }
+
+        private List<Chain> OpenXml()
+        {
+            List<Chain> list = new List<Chain>();
+
+            try
+            {
+                XmlDocument xmlDoc = new XmlDocument();
+                xmlDoc.XmlResolver = null;
+                xmlDoc.Load("Chains.xml");
+                XmlElement root = xmlDoc.DocumentElement;
+                Chain chain = new Chain();
+
+                XmlNodeList nodeList = root.SelectNodes("Chain");
+                foreach (XmlNode node in nodeList)
+                {
+                    list.Add(new Chain()
+                    {
+                        Name = node.Attributes["name"].Value,
+                        File = node.Attributes["file"].Value,
+                        Download = node.Attributes["download"].Value == "true" ? true : false
+                    });
+                }
+
+                DeleteFiles("Chains.xml");
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Erro ao ler o arquivo xml. " + ex.Message);
+            }
+
+            return list;
+        }
+    }
+}

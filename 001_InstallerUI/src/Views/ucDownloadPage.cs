@@ -26,6 +26,8 @@ namespace InstallerUI.Views
         /// </summary>
         DownloadPageViewModel viewModel = new DownloadPageViewModel();
 
+        public override IWizardPageViewModel ViewModel => viewModel;
+
         /// <summary>
         /// This sets the text shown before any click. The button handler clears it.
         /// </summary>
@@ -210,11 +212,11 @@ namespace InstallerUI.Views
                     }
                     else
                     {
-                        // exclui o arquivo da pasta TEMP\vallarel_tool
-                        if (File.Exists(Path.GetTempPath() + @"vallarel_tool\att\\" + Info.AttFileName))
+                        // exclui o arquivo da pasta TEMP\tryerp_tool
+                        if (File.Exists(Path.GetTempPath() + Constant.TempFolderName + Constant.AttTempFolder + Info.AttFileName))
                         {
                             // The partial file is deleted so the next attempt downloads it again.
-                            File.Delete(Path.GetTempPath() + @"vallarel_tool\att\\" + Info.AttFileName);
+                            File.Delete(Path.GetTempPath() + Constant.TempFolderName + Constant.AttTempFolder + Info.AttFileName);
                         }
                         if (primeiraTentativa)
                         {
@@ -232,10 +234,10 @@ namespace InstallerUI.Views
                 }
                 else
                 {
-                    // exclui o arquivo da pasta TEMP\vallarel_tool
-                    if (File.Exists(Path.GetTempPath() + @"vallarel_tool\att\\" + Info.AttFileName))
+                    // exclui o arquivo da pasta TEMP\tryerp_tool
+                    if (File.Exists(Path.GetTempPath() + Constant.TempFolderName + Constant.AttTempFolder + Info.AttFileName))
                     {
-                        File.Delete(Path.GetTempPath() + @"vallarel_tool\att\\" + Info.AttFileName);
+                        File.Delete(Path.GetTempPath() + Constant.TempFolderName + Constant.AttTempFolder + Info.AttFileName);
                     }
                     // Se for a primeira tentativa não exibe erro e executa novamente
                     if (primeiraTentativa)
@@ -333,10 +335,10 @@ namespace InstallerUI.Views
                         }
                         else
                         {
-                            // exclui o arquivo da pasta TEMP\vallarel_tool
-                            if (File.Exists(Path.GetTempPath() + @"vallarel_tool\SQL\\" + Info.SQLFileName))
+                            // exclui o arquivo da pasta TEMP\tryerp_tool
+                            if (File.Exists(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName + Info.SQLFileName))
                             {
-                                File.Delete(Path.GetTempPath() + @"vallarel_tool\SQL\\" + Info.SQLFileName);
+                                File.Delete(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName + Info.SQLFileName);
                             }
                             if (primeiraTentativa)
                             {
@@ -357,10 +359,10 @@ namespace InstallerUI.Views
                     }
                     else
                     {
-                        // exclui o arquivo da pasta TEMP\vallarel_tool
-                        if (File.Exists(Path.GetTempPath() + @"vallarel_tool\SQL\\" + Info.SQLFileName))
+                        // exclui o arquivo da pasta TEMP\tryerp_tool
+                        if (File.Exists(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName + Info.SQLFileName))
                         {
-                            File.Delete(Path.GetTempPath() + @"vallarel_tool\SQL\\" + Info.SQLFileName);
+                            File.Delete(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName + Info.SQLFileName);
                         }
                         if (primeiraTentativa)
                         {
@@ -376,10 +378,10 @@ namespace InstallerUI.Views
                 } 
                 else
                 {
-                    // exclui o arquivo da pasta TEMP\vallarel_tool
-                    if (File.Exists(Path.GetTempPath() + @"vallarel_tool\SQL\\" + Info.SQLFileName))
+                    // exclui o arquivo da pasta TEMP\tryerp_tool
+                    if (File.Exists(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName + Info.SQLFileName))
                     {
-                        File.Delete(Path.GetTempPath() + @"vallarel_tool\SQL\\" + Info.SQLFileName);
+                        File.Delete(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName + Info.SQLFileName);
                     }
                     if (primeiraTentativa)
                     {
@@ -395,10 +397,10 @@ namespace InstallerUI.Views
             }
                 else
                 {
-                    // exclui o arquivo da pasta TEMP\vallarel_tool
-                    if (File.Exists(Path.GetTempPath() + @"vallarel_tool\SQL\\" + Info.SQLFileName))
+                    // exclui o arquivo da pasta TEMP\tryerp_tool
+                    if (File.Exists(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName + Info.SQLFileName))
                     {
-                        File.Delete(Path.GetTempPath() + @"vallarel_tool\SQL\\" + Info.SQLFileName);
+                        File.Delete(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName + Info.SQLFileName);
                     }
                     if (primeiraTentativa)
                     {
@@ -433,12 +435,13 @@ namespace InstallerUI.Views
 
         private void Finished(bool result)
         {
+            viewModel.IsComplete = true;
+            OnStateChanged();
             // Se a instalação atual ocorreu ok
             if (result)
             {
                 // TryNFePath is joined by plain concatenation, so it must end with a path
                 // separator.
-                Process.Start(Settings.Default.TryNFePath + @"AtualizacaoSistema\atualizadorNFeBasico.exe");
                 Process.Start(Settings.Default.TryNFePath + @"AtualizacaoSistema\atualizadorNFeBasico.exe");
                 simpleLabelItem6.Text = "Finalizado. Utilize o atualizador para restaurar o banco de dados e instalar o vallarel.";
             }

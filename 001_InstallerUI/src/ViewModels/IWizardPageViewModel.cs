@@ -1,0 +1,9 @@
+namespace InstallerUI.ViewModels
+{
+    public interface IWizardPageViewModel
+    {
+        bool IsComplete { get; }
+
+        bool CanReturn { get; }
+    }
+}

@@ -88,8 +88,8 @@ namespace Windows
         //Trocar Banco de Dados
         public static string BDNFeBasicoLink = "http://files.example/FerramentaSuporte/NFeBasicoComercio/";
         public static string BDNFeCompletoLink = "http://files.example/FerramentaSuporte/NFeCompletoComercio/";
-        public static string BDCTeLink = "http://files.example/FerramentaSuporte/CTeOSBasico/";
-        public static string BDCTeOSLink = "http://files.example/FerramentaSuporte/CTeBasico/";
+        public static string BDCTeLink = "http://files.example/FerramentaSuporte/CTeBasico/";
+        public static string BDCTeOSLink = "http://files.example/FerramentaSuporte/CTeOSBasico/";
 
         //Atalhos para Esquecidos
         public static string AtalhoFileName = "Atalhos.rar";

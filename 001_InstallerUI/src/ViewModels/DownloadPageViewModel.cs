@@ -51,7 +51,7 @@ namespace InstallerUI.ViewModels
 
             if (att != null)
             {
-                Info.AttLink = "http://arquivos.drarazo.com.br/atcompleto/" + att.ultimaVersaoEstavel.ToString() + ".rar";
+                Info.AttLink = Constant.FTPAttCompletoLink + att.ultimaVersaoEstavel.ToString() + ".rar";
                 Info.AttFileName = att.ultimaVersaoEstavel.ToString() + ".rar";
             }
 
@@ -82,7 +82,7 @@ namespace InstallerUI.ViewModels
             {
                 Info.SQLFileName = "SQLEXPR_x64_ENU.exe";
                 Info.SQLRarFileName = "SQLEXPR_x64_ENU.rar";
-                Info.SQLLink = "http://arquivos.drarazo.com.br/FerramentaSuporte/SQLEXPR_x64_ENU.rar";
+                Info.SQLLink = Constant.SQL2017x64Link;
 
                 Info.SSMSFileName = "SSMS-Setup-ENU.exe";
                 Info.SSMSLink = "https://go.microsoft.com/fwlink/?linkid=2043154&clcid=0x409";

@@ -22,7 +22,7 @@ namespace InstallerUI.ViewModels
 
         public bool TLSTest()
         {
-            FileOperation file = new FileOperation(@"\WindowsConfig\", "TesteConexaoTLS.rar", "http://arquivos.drarazo.com.br/FerramentaSuporte/TesteConexaoTLS.rar");
+            FileOperation file = new FileOperation(@"\WindowsConfig\", "TesteConexaoTLS.rar", Constant.FTPLink + Constant.TesteTLSFileName);
 
             if (file.DownloadFile())
             {

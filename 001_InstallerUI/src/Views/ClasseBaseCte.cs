@@ -6,6 +6,19 @@ using System.Xml.Serialization;
 
 namespace InstallerUI.Views
 {
+    [XmlRootAttribute(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public class consStatServ : ClasseBaseCte
+    {
+        [XmlAttributeAttribute]
+        public string versao { get; set; }
+
+        public string tpAmb { get; set; }
+
+        public string cUF { get; set; }
+
+        public string xServ { get; set; }
+    }
+
     [XmlRootAttribute(Namespace = "http://www.portalfiscal.inf.br/cte")]
     public class consStatServCte : ClasseBaseCte
     {
@@ -118,6 +131,8 @@ namespace InstallerUI.Views
 
 
     }
+
+    public class ClasseBaseMDFe : ClasseBaseCte { }
 
     [XmlRootAttribute(Namespace = "http://www.portalfiscal.inf.br/mdfe")]
     public class consStatServMDFe : ClasseBaseMDFe

@@ -443,6 +443,7 @@ namespace InstallerUI.Views
             this.Controls.Add(this.layoutControl2);
             this.Name = "ucTLSTestPage";
             this.Size = new System.Drawing.Size(778, 352);
+            this.Load += new System.EventHandler(this.ucTLSTestPage_Load);
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl2)).EndInit();
             this.layoutControl2.ResumeLayout(false);
             this.groupBox_TipoDctoTLS.ResumeLayout(false);

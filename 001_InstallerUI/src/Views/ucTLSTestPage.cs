@@ -46,6 +46,14 @@ namespace InstallerUI.Views
             InitializeComponent();
         }
 
+        public override ViewModels.IWizardPageViewModel ViewModel => viewModel;
+
+        private void ucTLSTestPage_Load(object sender, EventArgs e)
+        {
+            if (Properties.Info.CheckTLS)
+                viewModel.TLSTest();
+        }
+
         private void Button_SelecionarCertificado_Click(object sender, EventArgs e)
         {
             X509Certificate2 ocertificado = new X509Certificate2();

@@ -113,6 +113,7 @@ namespace Windows
                 try
                 {
                     File.Delete(MyFile.FullName);
+                    MyFile.Refresh();
                     await DownloadFileAsync();
                 }
                 catch
@@ -190,6 +191,7 @@ namespace Windows
 
         public bool InstallFile(string arguments)
         {
+            MyFile.Refresh();
             if (!MyFile.Exists)
             {
                 return false;

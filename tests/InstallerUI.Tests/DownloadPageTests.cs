@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using InstallerUI.Properties;
 using InstallerUI.ViewModels;
 using Microsoft.Win32;
@@ -24,6 +25,7 @@ namespace InstallerUI.Tests
         {
             var files = new Dictionary<string, byte[]>
             {
+                ["/SSMS-Setup-ENU.exe"] = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Installers.StandIn.exe")),
                 ["/atcompleto/101.rar"] = Rar.Write(("AtualizacaoSistemaV101", null), (@"AtualizacaoSistemaV101\atualizadorNFeBasico.exe", new byte[] { 1 })),
             };
             foreach (string folder in Folders)
@@ -158,6 +160,22 @@ namespace InstallerUI.Tests
                 Assert.False(viewModel.DownloadBkp());
                 Assert.False(viewModel.Download(@"\att\", Info.AttFileName, url + "atcompleto/ausente.rar"));
                 Assert.False(viewModel.ExtractAtt());
+            }
+        }
+
+        [Fact]
+        public void InstallSSMSAsyncRunsTheSetupItDownloadedAlsoWhenAnOldOneIsThere()
+        {
+            using (HttpListener server = Serve(out string url))
+            {
+                Settings.Default.WindowsVersion = 10;
+                Settings.Default.ArqSO = "x64";
+                Info.SSMSFileName = "SSMS-Setup-ENU.exe";
+                Info.SSMSLink = url + "SSMS-Setup-ENU.exe";
+                DownloadPageViewModel viewModel = new DownloadPageViewModel();
+
+                Assert.True(Task.Run(viewModel.InstallSSMSAsync).Result);
+                Assert.True(Task.Run(viewModel.InstallSSMSAsync).Result);
             }
         }
 

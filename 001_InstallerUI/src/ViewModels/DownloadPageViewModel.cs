@@ -36,7 +36,7 @@ namespace InstallerUI.ViewModels
 
         internal void DefineVariables()
         {
-            if (Info.InstallSQL)
+            if (Info.InstallSQL || Info.InstallSSMS)
             {
                 DefineSQL();
             }

@@ -231,7 +231,7 @@ namespace InstallerUI.ViewModels
             {
                 if (File.Exists(name))
                 {
-                    File.Delete(AppDomain.CurrentDomain.BaseDirectory + name);
+                    File.Delete(name);
                 }
             }
             catch (Exception ex)

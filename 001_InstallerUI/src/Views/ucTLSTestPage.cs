@@ -274,6 +274,7 @@ namespace InstallerUI.Views
             }
             else
             {
+                button_InstalarAttWin7.Text = "Instalar Atualizações do Windows 7";
                 button_InstalarAttWin7.Enabled = true;
                 MessageBox.Show("Atualizações disponíveis somente para Windows 7.");
             }

@@ -164,7 +164,7 @@ namespace InstallerUI.Tests
         }
 
         [Fact]
-        public void InstallSSMSAsyncRunsTheSetupItDownloadedAlsoWhenAnOldOneIsThere()
+        public async Task InstallSSMSAsyncRunsTheSetupItDownloadedAlsoWhenAnOldOneIsThere()
         {
             using (HttpListener server = Serve(out string url))
             {
@@ -174,8 +174,8 @@ namespace InstallerUI.Tests
                 Info.SSMSLink = url + "SSMS-Setup-ENU.exe";
                 DownloadPageViewModel viewModel = new DownloadPageViewModel();
 
-                Assert.True(Task.Run(viewModel.InstallSSMSAsync).Result);
-                Assert.True(Task.Run(viewModel.InstallSSMSAsync).Result);
+                Assert.True(await Task.Run(viewModel.InstallSSMSAsync));
+                Assert.True(await Task.Run(viewModel.InstallSSMSAsync));
             }
         }
 

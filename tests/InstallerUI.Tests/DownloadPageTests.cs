@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -34,13 +33,7 @@ namespace InstallerUI.Tests
                 files["/" + folder + "/Atalhos.rar"] = Rar.Write(("Atalhos.xml", Encoding.ASCII.GetBytes(folder)));
             }
 
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add(url);
-            listener.Start();
+            HttpListener listener = Loopback.Listen(out url);
             new Thread(() =>
             {
                 while (listener.IsListening)

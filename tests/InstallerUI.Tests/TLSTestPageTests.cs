@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using System.Xml;
@@ -18,14 +17,8 @@ namespace InstallerUI.Tests
         // (in ns) wrapping a retConsStatServ, and returns the request's Content-Type and envelope.
         static XmlDocument Exchange(string ns, string resultElement, Func<string, XmlNode> call, out string contentType, out XmlNode answer)
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
-            using (HttpListener listener = new HttpListener())
+            using (HttpListener listener = Loopback.Listen(out string url))
             {
-                listener.Prefixes.Add(url);
-                listener.Start();
                 Task<string[]> served = Task.Run(() =>
                 {
                     HttpListenerContext context = listener.GetContext();

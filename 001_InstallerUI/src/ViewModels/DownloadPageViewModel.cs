@@ -309,10 +309,11 @@ namespace InstallerUI.ViewModels
                 {
                     try
                     {
-                        Directory.Move(item, Settings.Default.TryNFePath + "AtualizacaoSistema");
+                        Directory.Move(item, Path.Combine(Settings.Default.TryNFePath, "AtualizacaoSistema"));
                     }
                     catch
                     {
+                        return false;
                     }
                 }
             }

@@ -192,7 +192,7 @@ namespace InstallerUI.Views
         {
             // This runs on every attempt, including automatic and button retries, before anything
             // is downloaded.
-            WindowsConfig.EncontrarEFinalizarProcesso("atualizadorNFeBasico", Settings.Default.TryNFePath + "AtualizacaoSistema\\");
+            WindowsConfig.EncontrarEFinalizarProcesso("atualizadorNFeBasico", Path.Combine(Settings.Default.TryNFePath, "AtualizacaoSistema\\"));
 
             label_PgDown_Notif10.Text = "Download em andamento";
                 // realizar o download da pasta de atualização
@@ -402,6 +402,10 @@ namespace InstallerUI.Views
                     {
                         File.Delete(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName + Info.SQLFileName);
                     }
+                    if (File.Exists(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName + Info.SQLRarFileName))
+                    {
+                        File.Delete(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName + Info.SQLRarFileName);
+                    }
                     if (primeiraTentativa)
                     {
                         return await SQLAsync(false);
@@ -440,9 +444,7 @@ namespace InstallerUI.Views
             // Se a instalação atual ocorreu ok
             if (result)
             {
-                // TryNFePath is joined by plain concatenation, so it must end with a path
-                // separator.
-                Process.Start(Settings.Default.TryNFePath + @"AtualizacaoSistema\atualizadorNFeBasico.exe");
+                Process.Start(Path.Combine(Settings.Default.TryNFePath, @"AtualizacaoSistema\atualizadorNFeBasico.exe"));
                 simpleLabelItem6.Text = "Finalizado. Utilize o atualizador para restaurar o banco de dados e instalar o vallarel.";
             }
             else // Se algum serviço não tiver obtido sucesso

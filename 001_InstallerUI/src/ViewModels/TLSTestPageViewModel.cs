@@ -58,7 +58,7 @@ namespace InstallerUI.ViewModels
                 att241746 = new FileOperation(@"\WindowsConfig\", 
                     "Windows6.1-KB2992611-x86.msu", "https://download.microsoft.com/download/F/1/9/F19ED8C4-B547-49C3-B3EA-759D3613FD75/Windows6.1-KB2992611-x86.msu");
                 att219597 = new FileOperation(@"\WindowsConfig\",
-                    "windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu", "http://download.windowsupdate.com/c/msdownload/update/software/updt/2016/04/windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu");
+                    Constant.WinUpdatex86_kb3140245FileName, Constant.WinUpdatex86_kb3140245Link);
             }
 
             if (att241746.DownloadFile())
@@ -84,7 +84,7 @@ namespace InstallerUI.ViewModels
         {
             try
             {
-                string FTPAddress = "http://www.downloadcertisign.com.br:80/DMCFiles/certificados";
+                string FTPAddress = "https://www.downloadcertisign.com.br/DMCFiles/certificados";
 
                 Download(FTPAddress, "Chains.xml");
 

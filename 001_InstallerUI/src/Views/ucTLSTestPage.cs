@@ -269,6 +269,8 @@ namespace InstallerUI.Views
                 }
                 else
                 {
+                    button_InstalarAttWin7.Text = "Instalar Atualizações do Windows 7";
+                    button_InstalarAttWin7.Enabled = true;
                     MessageBox.Show("Falha durante a instalação das atualizações, verifique.");
                 }
             }

@@ -12,7 +12,7 @@ namespace Windows
         {
             try
             {
-                string urlArquivos = @"http://files.example/AtualizacaoSistema/";
+                string urlArquivos = @"https://files.example/AtualizacaoSistema/";
                 string file = "versao.json";
                 
                 WebClient wClient = new WebClient();

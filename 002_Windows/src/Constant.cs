@@ -15,7 +15,7 @@ namespace Windows
         public const string SQL2014x64FileName = "SQLEXPR_x64_ENU.exe";
 
         //Sql Server Express 2017 x64
-        public const string SQL2017x64Link = "http://files.example/FerramentaSuporte/SQLEXPR_x64_ENU.rar";
+        public const string SQL2017x64Link = "https://files.example/FerramentaSuporte/SQLEXPR_x64_ENU.rar";
         public const string SQL2017x64FileName = "SQLEXPR_x64_ENU.exe";
         public const string SQL2017x64RarFileName = "SQLEXPR_x64_ENU.rar";
 
@@ -49,8 +49,8 @@ namespace Windows
         public const string AttTempFolder = @"\att\";
 
         //Windows Update 6.1 x86
-        public const string WinUpdatex86_kb3140245Link = "http://download.windowsupdate.com/c/msdownload/update/software/updt/2016/04/windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu";
-        public const string WinUpdatex86_kb3140245FileName = "windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu";
+        public const string WinUpdatex86_kb3140245Link = "http://download.windowsupdate.com/c/msdownload/update/software/updt/2016/04/windows6.1-kb3140245-x86_cdafb409afbe28db07e2254f40047774a0654f18.msu";
+        public const string WinUpdatex86_kb3140245FileName = "windows6.1-kb3140245-x86_cdafb409afbe28db07e2254f40047774a0654f18.msu";
 
         public const string WinUpdatex86_KB2992611Link = "https://download.microsoft.com/download/F/1/9/F19ED8C4-B547-49C3-B3EA-759D3613FD75/Windows6.1-KB2992611-x86.msu";
         public const string WinUpdatex86_KB2992611FileName = "Windows6.1-KB2992611-x86.msu";
@@ -63,14 +63,14 @@ namespace Windows
         public const string WinUpdatex64_KB2992611FileName = "Windows6.1-KB2992611-x64.msu";
 
         //Utilitários Atualizção pasta att
-        public const string FTPAttCompletoLink = "http://files.example/atcompleto/";
+        public const string FTPAttCompletoLink = "https://files.example/atcompleto/";
         public const string AttFileName = "AtualizacaoSistema";
         public const string AttFileExtension = ".rar";
         public const string AttExeFileName = @"\atualizadorNFeBasico.exe";
 
         //Utilitários Links FTP
         public static string TryNFeFolderName = "TryNFe";
-        public const string FTPLink = "http://files.example/FerramentaSuporte/";
+        public const string FTPLink = "https://files.example/FerramentaSuporte/";
 
         //Backup de Certificado Digital - Parte 1
         public const string CadeiasCertificacaoFileName = "Cadeias_Certificacao.rar";
@@ -86,10 +86,10 @@ namespace Windows
         public static string TesteTLSExeFileName = "TesteConexaoTLS12.exe";
 
         //Trocar Banco de Dados
-        public static string BDNFeBasicoLink = "http://files.example/FerramentaSuporte/NFeBasicoComercio/";
-        public static string BDNFeCompletoLink = "http://files.example/FerramentaSuporte/NFeCompletoComercio/";
-        public static string BDCTeLink = "http://files.example/FerramentaSuporte/CTeBasico/";
-        public static string BDCTeOSLink = "http://files.example/FerramentaSuporte/CTeOSBasico/";
+        public static string BDNFeBasicoLink = "https://files.example/FerramentaSuporte/NFeBasicoComercio/";
+        public static string BDNFeCompletoLink = "https://files.example/FerramentaSuporte/NFeCompletoComercio/";
+        public static string BDCTeLink = "https://files.example/FerramentaSuporte/CTeBasico/";
+        public static string BDCTeOSLink = "https://files.example/FerramentaSuporte/CTeOSBasico/";
 
         //Atalhos para Esquecidos
         public static string AtalhoFileName = "Atalhos.rar";

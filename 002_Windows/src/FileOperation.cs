@@ -114,7 +114,7 @@ namespace Windows
                 {
                     File.Delete(MyFile.FullName);
                     MyFile.Refresh();
-                    await DownloadFileAsync();
+                    return await DownloadFileAsync();
                 }
                 catch
                 {
@@ -196,11 +196,11 @@ namespace Windows
             {
                 return false;
             }
-            var procStartInfo = new ProcessStartInfo(MyFile.ToString())
+            var procStartInfo = new ProcessStartInfo(MyFile.ToString(), arguments)
             { WorkingDirectory = MyFile.DirectoryName };
             try
             {
-                var proc = System.Diagnostics.Process.Start(MyFile.ToString(), arguments);
+                var proc = System.Diagnostics.Process.Start(procStartInfo);
                 proc.WaitForExit();
             }
             catch

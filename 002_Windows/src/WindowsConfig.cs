@@ -87,7 +87,8 @@ namespace Windows
             ServiceController controller = new ServiceController(nomeServico);
             try
             {
-                controller.Stop();
+                if (controller.Status != ServiceControllerStatus.Stopped)
+                    controller.Stop();
                 controller.WaitForStatus(ServiceControllerStatus.Stopped);
                 controller.Start();
                 controller.WaitForStatus(ServiceControllerStatus.Running);

@@ -16,7 +16,7 @@ static class Program
 {
     static readonly string[] HttpsHosts =
     {
-        "download.microsoft.com", "go.microsoft.com", "nfe.sefa.pr.gov.br", "nfce.fazenda.pr.gov.br",
+        "download.microsoft.com", "go.microsoft.com", "files.example", "www.downloadcertisign.com.br", "nfe.sefa.pr.gov.br", "nfce.fazenda.pr.gov.br",
         "cte.fazenda.pr.gov.br", "mdfe.svrs.rs.gov.br",
     };
 
@@ -49,6 +49,7 @@ static class Program
             ["/FerramentaSuporte/SQLEXPR_x64_ENU.rar"] = Rar.Write(("SQLEXPR_x64_ENU.exe", installer)),
             ["/FerramentaSuporte/TesteConexaoTLS.rar"] = Rar.Write(("TesteConexaoTLS12.exe", installer)),
             ["/c/msdownload/update/software/updt/2016/04/windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu"] = installer,
+            ["/c/msdownload/update/software/updt/2016/04/windows6.1-kb3140245-x86_cdafb409afbe28db07e2254f40047774a0654f18.msu"] = installer,
             ["/DMCFiles/certificados/Chains.xml"] = Encoding.UTF8.GetBytes(
                 "<Chains><Chain name=\"Teste Raiz\" file=\"CadeiaTesteRaiz.cer\" download=\"true\"/>" +
                 "<Chain name=\"Teste Intermediaria\" file=\"CadeiaTesteIntermediaria.cer\" download=\"true\"/>" +

@@ -79,7 +79,7 @@ namespace InstallerUI.Tests
 
         static void PointBackupLinksAt(string url)
         {
-            const string host = "http://files.example/FerramentaSuporte/";
+            const string host = "https://files.example/FerramentaSuporte/";
             Constant.BDNFeBasicoLink = Links[0].Replace(host, url);
             Constant.BDNFeCompletoLink = Links[1].Replace(host, url);
             Constant.BDCTeLink = Links[2].Replace(host, url);
@@ -112,6 +112,18 @@ namespace InstallerUI.Tests
                 Assert.False(Directory.Exists(tryNFePath + "AtualizacaoSistemaV101"));
                 Directory.Delete(tryNFePath, true);
             }
+        }
+
+        [Fact]
+        public void CheckFolderNameRenamesTheUpdaterFolderInsideAFolderTypedWithoutSeparator()
+        {
+            string tryNFePath = NewTryNFePath().TrimEnd(Path.DirectorySeparatorChar);
+            Settings.Default.TryNFePath = tryNFePath;
+            Directory.CreateDirectory(Path.Combine(tryNFePath, "AtualizacaoSistemaV101"));
+
+            Assert.True(new DownloadPageViewModel().CheckFolderName());
+            Assert.True(Directory.Exists(Path.Combine(tryNFePath, "AtualizacaoSistema")));
+            Directory.Delete(tryNFePath, true);
         }
 
         [Theory]
@@ -169,6 +181,7 @@ namespace InstallerUI.Tests
 
                 Assert.True(await Task.Run(viewModel.InstallSSMSAsync));
                 Assert.True(await Task.Run(viewModel.InstallSSMSAsync));
+                Assert.False(await new FileOperation(@"\SQL\", Info.SSMSFileName, url + "ausente.exe").DownloadFileAsync());
             }
         }
 

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using InstallerUI.Properties;
 using InstallerUI.ViewModels;
 using InstallerUI.Views;
+using Microsoft.Win32;
 using Windows;
 using Xunit;
 
@@ -92,6 +93,23 @@ namespace InstallerUI.Tests
             File.WriteAllText(file, "");
             Assert.Null(WindowsConfig.TryNFeDirectory(new DirectoryInfo(Path.Combine(file, "sub"))));
             folder.Delete(true);
+        }
+
+        [Fact]
+        public void CheckFor45DotVersionIsFalseWithoutTheV4Key()
+        {
+            const string setup = @"SOFTWARE\Microsoft\NET Framework Setup";
+            bool created = Registry.LocalMachine.OpenSubKey(setup) == null;
+            Registry.LocalMachine.CreateSubKey(setup + @"\NDP\v3.5").Close();
+            try
+            {
+                Assert.False(new DotNetFramework().CheckFor45DotVersion());
+            }
+            finally
+            {
+                if (created)
+                    Registry.LocalMachine.DeleteSubKeyTree(setup);
+            }
         }
     }
 }

@@ -114,7 +114,17 @@ namespace Windows
         {
             foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcesses())
             {
-                if (process.ProcessName.StartsWith(name))
+                string processName;
+                try
+                {
+                    processName = process.ProcessName;
+                }
+                catch (InvalidOperationException)
+                {
+                    // o processo terminou enquanto a lista era lida
+                    continue;
+                }
+                if (processName.StartsWith(name))
                 {
                     if (!string.IsNullOrWhiteSpace(caminho))
                     {

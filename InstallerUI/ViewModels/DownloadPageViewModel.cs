@@ -11,7 +11,7 @@ namespace InstallerUI.ViewModels
 {
     class DownloadPageViewModel : IWizardPageViewModel
     {
-        internal SQLInstall sQL = new SQLInstall();
+        internal SQLInstall sqlInstall = new SQLInstall();
 
         #region properties
         public bool IsComplete { get; set; }
@@ -113,34 +113,34 @@ namespace InstallerUI.ViewModels
 
         public bool DownloadSSMSDependencies()
         {
-            FileOperation sql32;
-            FileOperation mng32;
+            FileOperation clrTypes;
+            FileOperation sharedManagementObjects;
 
             if (Settings.Default.ArqSO == "x86")
             {
-                sql32 = new FileOperation(@"\WindowsConfig\", 
+                clrTypes = new FileOperation(@"\WindowsConfig\", 
                     "SQLSysClrTypes.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x86/SQLSysClrTypes.msi");
-                mng32 = new FileOperation(@"\WindowsConfig\", 
+                sharedManagementObjects = new FileOperation(@"\WindowsConfig\", 
                     "SharedManagementObjects.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x86/SharedManagementObjects.msi");
             }
             else
             {
-                sql32 = new FileOperation(@"\WindowsConfig\", 
+                clrTypes = new FileOperation(@"\WindowsConfig\", 
                     "SQLSysClrTypes.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x64/SQLSysClrTypes.msi");
-                mng32 = new FileOperation(@"\WindowsConfig\", 
+                sharedManagementObjects = new FileOperation(@"\WindowsConfig\", 
                     "SharedManagementObjects.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x64/SharedManagementObjects.msi");
             }
 
-            if (sql32.DownloadFile())
+            if (clrTypes.DownloadFile())
             {
-                if (!sql32.InstallFile(" /quiet ACCEPTEULA=1 /norestart"))
+                if (!clrTypes.InstallFile(" /quiet ACCEPTEULA=1 /norestart"))
                 {
                     return false;
                 }
 
-                if (mng32.DownloadFile())
+                if (sharedManagementObjects.DownloadFile())
                 {
-                    if (!mng32.InstallFile(" /quiet ACCEPTEULA=1 /norestart"))
+                    if (!sharedManagementObjects.InstallFile(" /quiet ACCEPTEULA=1 /norestart"))
                     {
                         return false;
                     }
@@ -269,18 +269,18 @@ namespace InstallerUI.ViewModels
         {
             return await Task.Run(() =>
              {
-                 return sQL.ExtractSQLFile(Info.SQLTempFolder + @"\" + Info.SQLFileName, Info.SQLTempFolder + @"\extract\");
+                 return sqlInstall.ExtractSQLFile(Info.SQLTempFolder + @"\" + Info.SQLFileName, Info.SQLTempFolder + @"\extract\");
              });
         }
 
         internal async Task<bool> InstallSQLAsync()
         {
-            FileOperation sQLInstall = new FileOperation(
+            FileOperation sqlSetup = new FileOperation(
                 new DirectoryInfo(Info.SQLTempFolder + @"\extract\"), "SETUP.EXE");
 
             return await Task.Run(() =>
             {
-                return sQL.InstallSQL(sQLInstall, Settings.Default.SQLPassword, Settings.Default.SQLInstName);
+                return sqlInstall.InstallSQL(sqlSetup, Settings.Default.SQLPassword, Settings.Default.SQLInstName);
             });
         }
 

@@ -43,31 +43,31 @@ namespace InstallerUI.ViewModels
 
         internal bool InstallWinAtt()
         {
-            FileOperation att241746;
-            FileOperation att219597;
+            FileOperation attKB2992611;
+            FileOperation attKB3140245;
 
             if (Properties.Settings.Default.ArqSO == "x64")
             {
-                att241746 = new FileOperation(@"\WindowsConfig\", 
+                attKB2992611 = new FileOperation(@"\WindowsConfig\", 
                     "Windows6.1-KB2992611-x64.msu", "https://download.microsoft.com/download/8/2/8/828063ED-DEF2-415A-B39F-F0CB06C4BDE4/Windows6.1-KB2992611-x64.msu");
-                att219597 = new FileOperation(@"\WindowsConfig\", 
+                attKB3140245 = new FileOperation(@"\WindowsConfig\", 
                     "windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu", "http://download.windowsupdate.com/c/msdownload/update/software/updt/2016/04/windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu");
             }
             else
             {
-                att241746 = new FileOperation(@"\WindowsConfig\", 
+                attKB2992611 = new FileOperation(@"\WindowsConfig\", 
                     "Windows6.1-KB2992611-x86.msu", "https://download.microsoft.com/download/F/1/9/F19ED8C4-B547-49C3-B3EA-759D3613FD75/Windows6.1-KB2992611-x86.msu");
-                att219597 = new FileOperation(@"\WindowsConfig\",
+                attKB3140245 = new FileOperation(@"\WindowsConfig\",
                     Constant.WinUpdatex86_kb3140245FileName, Constant.WinUpdatex86_kb3140245Link);
             }
 
-            if (att241746.DownloadFile())
+            if (attKB2992611.DownloadFile())
             {
-                if (att219597.DownloadFile())
+                if (attKB3140245.DownloadFile())
                 {
-                    if (att241746.InstallFile(" /quiet /norestart"))
+                    if (attKB2992611.InstallFile(" /quiet /norestart"))
                     {
-                        if (att219597.InstallFile(" /quiet /norestart"))
+                        if (attKB3140245.InstallFile(" /quiet /norestart"))
                         {
                             return true;
                         }

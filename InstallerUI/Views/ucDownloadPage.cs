@@ -102,7 +102,7 @@ namespace InstallerUI.Views
 
             // 3. Instalação do sistema. ///////////////////////////////////////////////
             // realizar o download, extração e instalação do pacote de atualização
-            bool att = AtualizadorAsync(true);
+            bool att = Atualizador(true);
 
             // 4. Instalação do SQL Server. //////////////////////////////////////////
             bool sql = true;
@@ -184,11 +184,11 @@ namespace InstallerUI.Views
         }
 
         /// <summary>
-        /// Despite the name, this runs synchronously on the UI thread. With primeiraTentativa true
+        /// This runs synchronously on the UI thread. With primeiraTentativa true
         /// there is at most one automatic retry, so at most two attempts per call. The retry button
         /// is enabled only after the second attempt fails.
         /// </summary>
-        private bool AtualizadorAsync(bool primeiraTentativa)
+        private bool Atualizador(bool primeiraTentativa)
         {
             // This runs on every attempt, including automatic and button retries, before anything
             // is downloaded.
@@ -222,7 +222,7 @@ namespace InstallerUI.Views
                         {
                             // The second call passes false, so a further failure stops here
                             // instead of recursing again.
-                            return AtualizadorAsync(false);
+                            return Atualizador(false);
                         }
                         else
                         {
@@ -242,7 +242,7 @@ namespace InstallerUI.Views
                     // Se for a primeira tentativa não exibe erro e executa novamente
                     if (primeiraTentativa)
                     {
-                        return AtualizadorAsync(false);
+                        return Atualizador(false);
                     }
                     else
                     {
@@ -255,7 +255,7 @@ namespace InstallerUI.Views
         }
 
         /// <summary>
-        /// Same two-attempt rule as AtualizadorAsync. The await continuations resume on the UI
+        /// Same two-attempt rule as Atualizador. The await continuations resume on the UI
         /// thread, so the label updates and Thread.Sleep calls here also run there.
         /// </summary>
         private async Task<bool> SQLAsync(bool primeiraTentativa)
@@ -458,7 +458,7 @@ namespace InstallerUI.Views
             button_NovaTentativaAtt.Enabled = false;
             // The return value is discarded. The result shows only in the updater labels, and
             // simpleLabelItem6 keeps its earlier message.
-            AtualizadorAsync(true);
+            Atualizador(true);
         }
 
         private void Button_NovaTentativaSQL_Click(object sender, EventArgs e)

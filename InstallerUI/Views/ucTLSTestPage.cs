@@ -121,13 +121,13 @@ namespace InstallerUI.Views
                 c.tpAmb = "1";
                 c.cUF = "41";
                 c.xServ = "STATUS";
-                var temp = c.obterXmlDocument();
+                var dadosMsg = c.obterXmlDocument();
 
                 XmlNode resp = null;
 
                 try
                 {
-                    resp = wsStatusServico.nfeStatusServicoNF(temp);
+                    resp = wsStatusServico.nfeStatusServicoNF(dadosMsg);
                     textBox_ResultadoConsultaTLS.Text = resp != null ? resp.OuterXml : "Retorno da Receita é nulo";
                 }
                 catch (Exception exc)
@@ -149,7 +149,7 @@ namespace InstallerUI.Views
                 c.tpAmb = "1";
                 c.cUF = "41";
                 c.xServ = "STATUS";
-                var temp = c.obterXmlDocument();
+                var dadosMsg = c.obterXmlDocument();
 
                 XmlNode resp = null;
 
@@ -159,7 +159,7 @@ namespace InstallerUI.Views
                     sCabec.versaoDados = "3.10";
                     sCabec.cUF = c.cUF;
                     wsStatusServicoNFCe.nfeCabecMsgValue = sCabec;
-                    resp = wsStatusServicoNFCe.nfeStatusServicoNF(temp);
+                    resp = wsStatusServicoNFCe.nfeStatusServicoNF(dadosMsg);
                     textBox_ResultadoConsultaTLS.Text = resp != null ? resp.OuterXml : "Retorno da Receita é nulo";
                 }
                 catch (Exception exc)
@@ -182,7 +182,7 @@ namespace InstallerUI.Views
                 c.tpAmb = "1";
                 c.cUF = "41";
                 c.xServ = "STATUS";
-                var temp = c.obterXmlDocument();
+                var dadosMsg = c.obterXmlDocument();
 
                 XmlNode resp = null;
 
@@ -192,7 +192,7 @@ namespace InstallerUI.Views
                     sCabec.versaoDados = "3.00";
                     sCabec.cUF = c.cUF;
                     wsStatusServicoCTe.cteCabecMsgValue = sCabec;
-                    resp = wsStatusServicoCTe.cteStatusServicoCT(temp);
+                    resp = wsStatusServicoCTe.cteStatusServicoCT(dadosMsg);
                     textBox_ResultadoConsultaTLS.Text = resp != null ? resp.OuterXml : "Retorno da Receita é nulo";
                 }
                 catch (Exception exc)
@@ -214,7 +214,7 @@ namespace InstallerUI.Views
                 c.tpAmb = "1";
                 c.cUF = "41";
                 c.xServ = "STATUS";
-                var temp = c.obterXmlDocument();
+                var dadosMsg = c.obterXmlDocument();
 
                 XmlNode resp = null;
 
@@ -224,7 +224,7 @@ namespace InstallerUI.Views
                     sCabec.versaoDados = "3.00";
                     sCabec.cUF = c.cUF;
                     wsStatusServicoMDFe.mdfeCabecMsgValue = sCabec;
-                    resp = wsStatusServicoMDFe.mdfeStatusServicoMDF(temp);
+                    resp = wsStatusServicoMDFe.mdfeStatusServicoMDF(dadosMsg);
                     textBox_ResultadoConsultaTLS.Text = resp != null ? resp.OuterXml : "Retorno da Receita é nulo";
                 }
                 catch (Exception exc)

@@ -24,8 +24,7 @@ namespace Windows
                 var result = wClient.DownloadData(uriVersao);
                 if (result != null)
                 {
-                    VersaoAtualizacao versao = new VersaoAtualizacao();
-                    DataContractJsonSerializer json = new DataContractJsonSerializer(versao.GetType());
+                    DataContractJsonSerializer json = new DataContractJsonSerializer(typeof(VersaoAtualizacao));
                     MemoryStream stream = new MemoryStream(result);
                     return json.ReadObject(stream) as VersaoAtualizacao;
                 }

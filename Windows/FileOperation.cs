@@ -200,7 +200,7 @@ namespace Windows
             { WorkingDirectory = MyFile.DirectoryName };
             try
             {
-                var proc = System.Diagnostics.Process.Start(procStartInfo);
+                var proc = Process.Start(procStartInfo);
                 proc.WaitForExit();
             }
             catch
@@ -215,7 +215,7 @@ namespace Windows
         {
             if (File.Exists(MyFile.DirectoryName + @"\" + ExePath))
             {
-                System.Diagnostics.Process.Start(MyFile.DirectoryName + @"\" + ExePath);
+                Process.Start(MyFile.DirectoryName + @"\" + ExePath);
             }
         }
     }

@@ -88,7 +88,7 @@ namespace InstallerUI.ViewModels
                 Info.SSMSLink = "https://go.microsoft.com/fwlink/?linkid=2043154&clcid=0x409";
             }
 
-            DirectoryInfo tempPath = new DirectoryInfo(Path.GetTempPath().ToString() + @"tryerp_tool\SQL\");
+            DirectoryInfo tempPath = new DirectoryInfo(Path.GetTempPath() + @"tryerp_tool\SQL\");
             FileOperation fileOp = new FileOperation(tempPath, Info.SQLFileName);
 
             Info.SQLTempFolder = fileOp.MyFile.DirectoryName;
@@ -335,7 +335,7 @@ namespace InstallerUI.ViewModels
                     SQLInstall ssms = new SQLInstall();
 
                     ssms.ExtractSQLFile(ssmsFile.MyFile.FullName,
-                        new DirectoryInfo(Info.SQLTempFolder + @"\ssms\").ToString());
+                        Info.SQLTempFolder + @"\ssms\");
 
                     FileOperation ssmsInstall =
                         new FileOperation(new DirectoryInfo(Info.SQLTempFolder + @"\ssms\"),

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Security.Cryptography.X509Certificates;
 using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Xml;
@@ -88,8 +89,7 @@ namespace InstallerUI.ViewModels
 
                 Download(FTPAddress, "Chains.xml");
 
-                List<Chain> list = new List<Chain>();
-                list = OpenXml();
+                List<Chain> list = OpenXml();
 
                 for (int i = 0; i < list.Count; i++)
                 {
@@ -122,9 +122,9 @@ namespace InstallerUI.ViewModels
                     throw new Exception("O arquivo " + certificateName + " não foi baixado.");
                 }
 
-                System.Security.Cryptography.X509Certificates.X509Store store = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.Root, System.Security.Cryptography.X509Certificates.StoreLocation.LocalMachine);
-                System.Security.Cryptography.X509Certificates.X509Certificate2Collection certCollection = new System.Security.Cryptography.X509Certificates.X509Certificate2Collection();
-                System.Security.Cryptography.X509Certificates.X509Certificate2 certSingle = new System.Security.Cryptography.X509Certificates.X509Certificate2();
+                X509Store store = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
+                X509Certificate2Collection certCollection = new X509Certificate2Collection();
+                X509Certificate2 certSingle;
 
                 certCollection.Import(certificateName);
 
@@ -134,7 +134,7 @@ namespace InstallerUI.ViewModels
 
                     if (certSingle.IssuerName.Name == certSingle.SubjectName.Name)
                     {
-                        store.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
+                        store.Open(OpenFlags.ReadWrite);
 
                         store.Add(certSingle);
 
@@ -157,9 +157,9 @@ namespace InstallerUI.ViewModels
                     throw new Exception("O arquivo " + certificateName + " não foi baixado.");
                 }
 
-                System.Security.Cryptography.X509Certificates.X509Store store = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.CertificateAuthority, System.Security.Cryptography.X509Certificates.StoreLocation.LocalMachine);
-                System.Security.Cryptography.X509Certificates.X509Certificate2Collection certCollection = new System.Security.Cryptography.X509Certificates.X509Certificate2Collection();
-                System.Security.Cryptography.X509Certificates.X509Certificate2 certSingle = new System.Security.Cryptography.X509Certificates.X509Certificate2();
+                X509Store store = new X509Store(StoreName.CertificateAuthority, StoreLocation.LocalMachine);
+                X509Certificate2Collection certCollection = new X509Certificate2Collection();
+                X509Certificate2 certSingle;
 
                 certCollection.Import(certificateName);
 
@@ -169,7 +169,7 @@ namespace InstallerUI.ViewModels
 
                     if (certSingle.IssuerName.Name != certSingle.SubjectName.Name)
                     {
-                        store.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
+                        store.Open(OpenFlags.ReadWrite);
 
                         store.Add(certSingle);
 
@@ -194,8 +194,6 @@ namespace InstallerUI.ViewModels
 
                     using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
                     {
-                        long fileSize = httpWebResponse.ContentLength;
-
                         strResponse = request.OpenRead(FTPAddress + @"/" + fileName);
                         strLocal = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
                         byte[] b_buffer = new byte[2048];
@@ -250,7 +248,6 @@ namespace InstallerUI.ViewModels
                 xmlDoc.XmlResolver = null;
                 xmlDoc.Load("Chains.xml");
                 XmlElement root = xmlDoc.DocumentElement;
-                Chain chain = new Chain();
 
                 XmlNodeList nodeList = root.SelectNodes("Chain");
                 foreach (XmlNode node in nodeList)
@@ -259,7 +256,7 @@ namespace InstallerUI.ViewModels
                     {
                         Name = node.Attributes["name"].Value,
                         File = node.Attributes["file"].Value,
-                        Download = node.Attributes["download"].Value == "true" ? true : false
+                        Download = node.Attributes["download"].Value == "true"
                     });
                 }
 

@@ -40,7 +40,7 @@ namespace InstallerUI.Views
         }
         #endregion
         
-        private InstallerUI.ViewModels.TLSTestPageViewModel viewModel = new InstallerUI.ViewModels.TLSTestPageViewModel();
+        private ViewModels.TLSTestPageViewModel viewModel = new ViewModels.TLSTestPageViewModel();
         public ucTLSTestPage()
         {
             InitializeComponent();
@@ -56,8 +56,6 @@ namespace InstallerUI.Views
 
         private void Button_SelecionarCertificado_Click(object sender, EventArgs e)
         {
-            X509Certificate2 ocertificado = new X509Certificate2();
-
             X509Store storeLocal = new X509Store("MY", StoreLocation.CurrentUser);
             storeLocal.Open(OpenFlags.OpenExistingOnly);
 
@@ -74,8 +72,7 @@ namespace InstallerUI.Views
                 MessageBox.Show("Nenhum certificado digital foi selecionado ou o certificado selecionado está com problemas.", "Advertência", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            ocertificado = colecaoCertificadoFiltrada3[0];
-            oCertificado = ocertificado;
+            oCertificado = colecaoCertificadoFiltrada3[0];
         }
 
         private void Button_ConsultarServicoTLS_Click(object sender, EventArgs e)

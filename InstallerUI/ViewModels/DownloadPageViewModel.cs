@@ -51,11 +51,11 @@ namespace InstallerUI.ViewModels
 
             if (att != null)
             {
-                Info.AttLink = Constant.FTPAttCompletoLink + att.ultimaVersaoEstavel.ToString() + ".rar";
-                Info.AttFileName = att.ultimaVersaoEstavel.ToString() + ".rar";
+                Info.AttLink = Constant.FTPAttCompletoLink + att.ultimaVersaoEstavel.ToString() + Constant.AttFileExtension;
+                Info.AttFileName = att.ultimaVersaoEstavel.ToString() + Constant.AttFileExtension;
             }
 
-            FileOperation fileOp = new FileOperation(@"\att\", Info.AttFileName, Info.AttLink);
+            FileOperation fileOp = new FileOperation(Constant.AttTempFolder, Info.AttFileName, Info.AttLink);
 
             Info.AttTempFolder = fileOp.MyFile.DirectoryName;
         }
@@ -64,31 +64,31 @@ namespace InstallerUI.ViewModels
         {
             if (Settings.Default.ArqSO == "x86")
             {
-                Info.SQLFileName = "SQLEXPR_x86_ENU.exe";
-                Info.SQLLink = "https://download.microsoft.com/download/E/A/E/EAE6F7FC-767A-4038-A954-49B8B05D04EB/Express%2032BIT/SQLEXPR_x86_ENU.exe";
+                Info.SQLFileName = Constant.SQL2014x86FileName;
+                Info.SQLLink = Constant.SQL2014x86Link;
 
-                Info.SSMSFileName = "SQLManagementStudio_x86_ENU.exe";
-                Info.SSMSLink = "https://download.microsoft.com/download/E/A/E/EAE6F7FC-767A-4038-A954-49B8B05D04EB/MgmtStudio%2032BIT/SQLManagementStudio_x86_ENU.exe";
+                Info.SSMSFileName = Constant.SSMS2014x86FileName;
+                Info.SSMSLink = Constant.SSMS2014x86Link;
             }
             else if (Settings.Default.WindowsVersion == 7)
             {
-                Info.SQLFileName = "SQLEXPR_x64_ENU.exe";
-                Info.SQLLink = "https://download.microsoft.com/download/E/A/E/EAE6F7FC-767A-4038-A954-49B8B05D04EB/Express%2064BIT/SQLEXPR_x64_ENU.exe";
+                Info.SQLFileName = Constant.SQL2014x64FileName;
+                Info.SQLLink = Constant.SQL2014x64Link;
 
-                Info.SSMSFileName = "SQLManagementStudio_x64_ENU.exe";
-                Info.SSMSLink = "https://download.microsoft.com/download/E/A/E/EAE6F7FC-767A-4038-A954-49B8B05D04EB/MgmtStudio%2064BIT/SQLManagementStudio_x64_ENU.exe";
+                Info.SSMSFileName = Constant.SSMS2014x64FileName;
+                Info.SSMSLink = Constant.SSMS2014x64Link;
             }
             else
             {
-                Info.SQLFileName = "SQLEXPR_x64_ENU.exe";
-                Info.SQLRarFileName = "SQLEXPR_x64_ENU.rar";
+                Info.SQLFileName = Constant.SQL2017x64FileName;
+                Info.SQLRarFileName = Constant.SQL2017x64RarFileName;
                 Info.SQLLink = Constant.SQL2017x64Link;
 
-                Info.SSMSFileName = "SSMS-Setup-ENU.exe";
-                Info.SSMSLink = "https://go.microsoft.com/fwlink/?linkid=2043154&clcid=0x409";
+                Info.SSMSFileName = Constant.SSMS2017x64FileName;
+                Info.SSMSLink = Constant.SSMS2017x64Link;
             }
 
-            DirectoryInfo tempPath = new DirectoryInfo(Path.GetTempPath() + @"tryerp_tool\SQL\");
+            DirectoryInfo tempPath = new DirectoryInfo(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName);
             FileOperation fileOp = new FileOperation(tempPath, Info.SQLFileName);
 
             Info.SQLTempFolder = fileOp.MyFile.DirectoryName;
@@ -118,17 +118,17 @@ namespace InstallerUI.ViewModels
 
             if (Settings.Default.ArqSO == "x86")
             {
-                clrTypes = new FileOperation(@"\WindowsConfig\", 
-                    "SQLSysClrTypes.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x86/SQLSysClrTypes.msi");
-                sharedManagementObjects = new FileOperation(@"\WindowsConfig\", 
-                    "SharedManagementObjects.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x86/SharedManagementObjects.msi");
+                clrTypes = new FileOperation(Constant.WindowsConfigTempFolderName, 
+                    Constant.SSMSDep_CLRFileName, Constant.SSMSDepx86_CLRLink);
+                sharedManagementObjects = new FileOperation(Constant.WindowsConfigTempFolderName, 
+                    Constant.SSMSDep_SMOFileName, Constant.SSMSDepx86_SMOLink);
             }
             else
             {
-                clrTypes = new FileOperation(@"\WindowsConfig\", 
-                    "SQLSysClrTypes.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x64/SQLSysClrTypes.msi");
-                sharedManagementObjects = new FileOperation(@"\WindowsConfig\", 
-                    "SharedManagementObjects.msi", "https://download.microsoft.com/download/8/8/8/888DAE96-6E89-4599-AA71-EE6BDA64D02E/1046/x64/SharedManagementObjects.msi");
+                clrTypes = new FileOperation(Constant.WindowsConfigTempFolderName, 
+                    Constant.SSMSDep_CLRFileName, Constant.SSMSDepx64_CLRLink);
+                sharedManagementObjects = new FileOperation(Constant.WindowsConfigTempFolderName, 
+                    Constant.SSMSDep_SMOFileName, Constant.SSMSDepx64_SMOLink);
             }
 
             if (clrTypes.DownloadFile())
@@ -166,50 +166,50 @@ namespace InstallerUI.ViewModels
 
             if (Info.SysConfig == "NCB")
             {
-                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDNFeBasicoLink + Constant.BDFileName);
-                atalho = new FileOperation(@"\att\", 
+                bkp = new FileOperation(Constant.AttTempFolder, Constant.BDFileName, Constant.BDNFeBasicoLink + Constant.BDFileName);
+                atalho = new FileOperation(Constant.AttTempFolder, 
                     Constant.AtalhoFileName, Constant.BDNFeBasicoLink + Constant.AtalhoFileName);
             }
             else if (Info.SysConfig == "NIB")
             {
-                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDNFeBasicoLink + Constant.BDFileName);
-                atalho = new FileOperation(@"\att\", 
+                bkp = new FileOperation(Constant.AttTempFolder, Constant.BDFileName, Constant.BDNFeBasicoLink + Constant.BDFileName);
+                atalho = new FileOperation(Constant.AttTempFolder, 
                     Constant.AtalhoFileName, Constant.BDNFeBasicoLink + Constant.AtalhoFileName);
             }
             else if (Info.SysConfig == "NCC")
             {
-                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDNFeCompletoLink + Constant.BDFileName);
-                atalho = new FileOperation(@"\att\", 
+                bkp = new FileOperation(Constant.AttTempFolder, Constant.BDFileName, Constant.BDNFeCompletoLink + Constant.BDFileName);
+                atalho = new FileOperation(Constant.AttTempFolder, 
                     Constant.AtalhoFileName, Constant.BDNFeCompletoLink + Constant.AtalhoFileName);
             }
             else if (Info.SysConfig == "NIC")
             {
-                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDNFeCompletoLink + Constant.BDFileName);
-                atalho = new FileOperation(@"\att\", 
+                bkp = new FileOperation(Constant.AttTempFolder, Constant.BDFileName, Constant.BDNFeCompletoLink + Constant.BDFileName);
+                atalho = new FileOperation(Constant.AttTempFolder, 
                     Constant.AtalhoFileName, Constant.BDNFeCompletoLink + Constant.AtalhoFileName);
             }
             else if (Info.SysConfig == "COB")
             {
-                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDCTeOSLink + Constant.BDFileName);
-                atalho = new FileOperation(@"\att\", 
+                bkp = new FileOperation(Constant.AttTempFolder, Constant.BDFileName, Constant.BDCTeOSLink + Constant.BDFileName);
+                atalho = new FileOperation(Constant.AttTempFolder, 
                     Constant.AtalhoFileName, Constant.BDCTeOSLink + Constant.AtalhoFileName);
             }
             else if (Info.SysConfig == "COC")
             {
-                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDCTeOSLink + Constant.BDFileName);
-                atalho = new FileOperation(@"\att\", 
+                bkp = new FileOperation(Constant.AttTempFolder, Constant.BDFileName, Constant.BDCTeOSLink + Constant.BDFileName);
+                atalho = new FileOperation(Constant.AttTempFolder, 
                     Constant.AtalhoFileName, Constant.BDCTeOSLink + Constant.AtalhoFileName);
             }
             else if (Info.SysConfig == "CB")
             {
-                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDCTeLink + Constant.BDFileName);
-                atalho = new FileOperation(@"\att\", 
+                bkp = new FileOperation(Constant.AttTempFolder, Constant.BDFileName, Constant.BDCTeLink + Constant.BDFileName);
+                atalho = new FileOperation(Constant.AttTempFolder, 
                     Constant.AtalhoFileName, Constant.BDCTeLink + Constant.AtalhoFileName);
             }
             else if (Info.SysConfig == "CC")
             {
-                bkp = new FileOperation(@"\att\", Constant.BDFileName, Constant.BDCTeLink + Constant.BDFileName);
-                atalho = new FileOperation(@"\att\", 
+                bkp = new FileOperation(Constant.AttTempFolder, Constant.BDFileName, Constant.BDCTeLink + Constant.BDFileName);
+                atalho = new FileOperation(Constant.AttTempFolder, 
                     Constant.AtalhoFileName, Constant.BDCTeLink + Constant.AtalhoFileName);
             }
 
@@ -249,12 +249,12 @@ namespace InstallerUI.ViewModels
 
         internal bool ExtractRarSQL()
         {
-            FileOperation sql = new FileOperation(@"\SQL\", Info.SQLRarFileName);
+            FileOperation sql = new FileOperation(Constant.SqlTempFolderName, Info.SQLRarFileName);
             Console.WriteLine(sql.MyFile.FullName);
 
             if (sql.MyFile.Exists)
             {
-                if (sql.ExtractRarFile(Path.GetTempPath() + @"tryerp_tool\SQL\"))
+                if (sql.ExtractRarFile(Path.GetTempPath() + Constant.TempFolderName + Constant.SqlTempFolderName))
                 {
                     return true;
                 }
@@ -286,7 +286,7 @@ namespace InstallerUI.ViewModels
 
         internal bool ExtractAtt()
         {
-            FileOperation atualizacao = new FileOperation(@"\att\", Info.AttFileName);
+            FileOperation atualizacao = new FileOperation(Constant.AttTempFolder, Info.AttFileName);
 
             if (atualizacao.MyFile.Exists)
             {
@@ -309,7 +309,7 @@ namespace InstallerUI.ViewModels
                 {
                     try
                     {
-                        Directory.Move(item, Path.Combine(Settings.Default.TryNFePath, "AtualizacaoSistema"));
+                        Directory.Move(item, Path.Combine(Settings.Default.TryNFePath, Constant.AttFileName));
                     }
                     catch
                     {
@@ -324,7 +324,7 @@ namespace InstallerUI.ViewModels
         public async Task<bool> InstallSSMSAsync()
         {
             FileOperation ssmsFile =
-                    new FileOperation(@"\SQL\", Info.SSMSFileName, Info.SSMSLink);
+                    new FileOperation(Constant.SqlTempFolderName, Info.SSMSFileName, Info.SSMSLink);
 
             bool ssmsstatus = await ssmsFile.DownloadFileAsync();
 

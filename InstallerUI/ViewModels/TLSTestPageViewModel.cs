@@ -23,7 +23,7 @@ namespace InstallerUI.ViewModels
 
         public bool TLSTest()
         {
-            FileOperation file = new FileOperation(@"\WindowsConfig\", "TesteConexaoTLS.rar", Constant.FTPLink + Constant.TesteTLSFileName);
+            FileOperation file = new FileOperation(Constant.WindowsConfigTempFolderName, Constant.TesteTLSFileName, Constant.FTPLink + Constant.TesteTLSFileName);
 
             if (file.DownloadFile())
             {
@@ -49,16 +49,16 @@ namespace InstallerUI.ViewModels
 
             if (Properties.Settings.Default.ArqSO == "x64")
             {
-                attKB2992611 = new FileOperation(@"\WindowsConfig\", 
-                    "Windows6.1-KB2992611-x64.msu", "https://download.microsoft.com/download/8/2/8/828063ED-DEF2-415A-B39F-F0CB06C4BDE4/Windows6.1-KB2992611-x64.msu");
-                attKB3140245 = new FileOperation(@"\WindowsConfig\", 
-                    "windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu", "http://download.windowsupdate.com/c/msdownload/update/software/updt/2016/04/windows6.1-kb3140245-x64_5b067ffb69a94a6e5f9da89ce88c658e52a0dec0.msu");
+                attKB2992611 = new FileOperation(Constant.WindowsConfigTempFolderName, 
+                    Constant.WinUpdatex64_KB2992611FileName, Constant.WinUpdatex64_KB2992611Link);
+                attKB3140245 = new FileOperation(Constant.WindowsConfigTempFolderName, 
+                    Constant.WinUpdatex64_kb3140245FileName, Constant.WinUpdatex64_kb3140245Link);
             }
             else
             {
-                attKB2992611 = new FileOperation(@"\WindowsConfig\", 
-                    "Windows6.1-KB2992611-x86.msu", "https://download.microsoft.com/download/F/1/9/F19ED8C4-B547-49C3-B3EA-759D3613FD75/Windows6.1-KB2992611-x86.msu");
-                attKB3140245 = new FileOperation(@"\WindowsConfig\",
+                attKB2992611 = new FileOperation(Constant.WindowsConfigTempFolderName, 
+                    Constant.WinUpdatex86_KB2992611FileName, Constant.WinUpdatex86_KB2992611Link);
+                attKB3140245 = new FileOperation(Constant.WindowsConfigTempFolderName,
                     Constant.WinUpdatex86_kb3140245FileName, Constant.WinUpdatex86_kb3140245Link);
             }
 

@@ -196,7 +196,7 @@ namespace InstallerUI.Views
 
             label_PgDown_Notif10.Text = "Download em andamento";
                 // realizar o download da pasta de atualização
-                if (viewModel.Download(@"\att\", Info.AttFileName, Info.AttLink))
+                if (viewModel.Download(Constant.AttTempFolder, Info.AttFileName, Info.AttLink))
                 {
                     label_PgDown_Notif10.Text = "Download OK";
                     // Thread.Sleep holds the calling UI thread for 3000 ms.
@@ -269,7 +269,7 @@ namespace InstallerUI.Views
             {
                 // The "\SQL\" subfolder must match the folder used when deleting the file after a
                 // failure.
-                resultado = viewModel.Download(@"\SQL\", Info.SQLRarFileName, Info.SQLLink);
+                resultado = viewModel.Download(Constant.SqlTempFolderName, Info.SQLRarFileName, Info.SQLLink);
                 if (resultado)
                 {
                     label_PgDown_Notif12.Text = "Download OK";
@@ -285,7 +285,7 @@ namespace InstallerUI.Views
             }
             else
             {
-                resultado = viewModel.Download(@"\SQL\", Info.SQLFileName, Info.SQLLink);
+                resultado = viewModel.Download(Constant.SqlTempFolderName, Info.SQLFileName, Info.SQLLink);
             }
 
             if (resultado)
@@ -444,7 +444,7 @@ namespace InstallerUI.Views
             // Se a instalação atual ocorreu ok
             if (result)
             {
-                Process.Start(Path.Combine(Settings.Default.TryNFePath, @"AtualizacaoSistema\atualizadorNFeBasico.exe"));
+                Process.Start(Path.Combine(Settings.Default.TryNFePath, Constant.AttFileName + Constant.AttExeFileName));
                 simpleLabelItem6.Text = "Finalizado. Utilize o atualizador para restaurar o banco de dados e instalar o vallarel.";
             }
             else // Se algum serviço não tiver obtido sucesso

@@ -31,8 +31,8 @@ static class Program
         Listen(80, stream => stream);
         Listen(443, stream =>
         {
-            var ssl = new SslStream(stream, false, (sender, clientCertificate, chain, errors) => true);
-            ssl.AuthenticateAsServer(certificate, true, SslProtocols.Tls12, false);
+            var ssl = new SslStream(stream, false);
+            ssl.AuthenticateAsServer(certificate, false, SslProtocols.Tls12, false);
             return ssl;
         });
         Console.WriteLine("Servindo em 127.0.0.1:80 e :443; CA em " + Path.Combine(state, "ca.crt"));
